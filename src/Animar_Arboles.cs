@@ -1,0 +1,30 @@
+using System;
+using Boo.Lang.Runtime;
+[Serializable]
+public class Animar_Arboles : UnityEngine.MonoBehaviour
+{
+	public Animar_Arboles()
+	{
+		return;
+	}
+
+	public virtual void Update()
+	{
+		// Opciones.tiempo_cesped cycles from 0 to 20, so the trees tilt one way for the first half
+		// and back for the second.
+		if (!(Opciones.tiempo_cesped >= 10))
+		{
+			this.transform.Rotate(1 * UnityEngine.Time.deltaTime, (float)0, (float)0);
+		}
+		if (!(Opciones.tiempo_cesped <= 10))
+		{
+			this.transform.Rotate(-1 * UnityEngine.Time.deltaTime, (float)0, (float)0);
+		}
+		return;
+	}
+
+	public virtual void Main()
+	{
+		return;
+	}
+}

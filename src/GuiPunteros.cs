@@ -1,0 +1,25 @@
+using System;
+using Boo.Lang.Runtime;
+[Serializable]
+public class GuiPunteros : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.Texture cursorImage;
+
+	public GuiPunteros()
+	{
+		return;
+	}
+
+	public virtual void OnGUI()
+	{
+		// The cursor image is drawn at a fixed spot in the top-left corner, not at the mouse
+		// position.
+		UnityEngine.GUI.Label(new UnityEngine.Rect((float)10, (float)10, (float)100, (float)20), this.cursorImage);
+		return;
+	}
+
+	public virtual void Main()
+	{
+		return;
+	}
+}
