@@ -53,7 +53,7 @@ public class Picking2 : MonoBehaviour {
 		if (seguirRaton != 0) {
 		if (!Input.GetMouseButtonDown(0)) return;
 		if(Opciones.subjuego==1){
-		if(arma_cargada==1){
+		if(Picking.arma_cargada==1){
 		if(!GameObject.Find("ArmaPre").animation.IsPlaying("Recargar")){
         GameObject.Find("ArmaPre").animation.Play("Disparar");
 		audio.Play();
@@ -91,8 +91,8 @@ public class Picking2 : MonoBehaviour {
 			GameObject.Find("PajaroPrefab").audio.Play();
 		}
 		}}
-		// The weapon is marked unloaded after each shot. Nothing here reloads it.
-		arma_cargada=0;}
+		// The weapon is marked unloaded after each shot.
+		Picking.arma_cargada=0;}
 		
 		
 		}

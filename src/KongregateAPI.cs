@@ -52,8 +52,7 @@ public class KongregateAPI : UnityEngine.MonoBehaviour
 		int index;
 		found = false;
 		scripts = UnityEngine.Object.FindObjectsOfType(typeof(KongregateAPI)) as KongregateAPI[];
-		// The loop stops one short of the end, so the last object found is never checked.
-		for (index = 0; index < scripts.Length - 1; index = index + 1)
+		for (index = 0; index < scripts.Length; index = index + 1)
 		{
 			if (scripts[index].primaryScript)
 			{
