@@ -23,9 +23,12 @@ namespace UnityEngine
 		/// </summary>
 		public static void Frame()
 		{
-			foreach (var script in Components<MonoBehaviour>().ToList().Where(started.Add))
+			foreach (var script in Components<MonoBehaviour>().ToList())
 			{
-				Send(script, "Start");
+				if (started.Add(script))
+				{
+					Send(script, "Start");
+				}
 			}
 			SendAll("FixedUpdate");
 			foreach (var body in Components<Rigidbody>().Where(b => b.useGravity && !b.asleep))
@@ -119,7 +122,10 @@ namespace UnityEngine
 					var half = collider.size[i] / 2;
 					if (ray.direction[i] == 0)
 					{
-						exit = Math.Abs(offset) > half ? -1 : exit;
+						if (Math.Abs(offset) > half)
+						{
+							exit = -1;
+						}
 						continue;
 					}
 					float near = (-half - offset) / ray.direction[i], far = (half - offset) / ray.direction[i];
