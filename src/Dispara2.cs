@@ -40,9 +40,8 @@ public class Picking2 : MonoBehaviour {
 					 pajaros[i].entity.collider.isTrigger=true;
 					 pajaros[i].entity.animation["Volar"].speed=0;
 					 pajaros[i].entity.transform.rigidbody.Sleep();
-					 float esto=0.1f;
 					 Vector3 vector = pajaros[i].entity.transform.position;
-					 vector.y = esto;
+					 vector.y = 0.1f;
  					 pajaros[i].entity.transform.position = vector;	
 				
 			pajaros[i].entity.transform.Translate (Vector3.forward * 0 * Time.deltaTime);
@@ -77,8 +76,7 @@ public class Picking2 : MonoBehaviour {
             objeto_pickeado = hit.collider.gameObject.name;
 			// Only hits on "terreno" or "Cube" leave a target1 mark aligned to the surface normal.
 			if(objeto_pickeado=="terreno"||objeto_pickeado=="Cube"){
-			bala2 myObjeto1 = new bala2 ("J.R.","Tolkien",60, Instantiate (target1, new Vector3 (hit.point.x, hit.point.y, hit.point.z), Quaternion.FromToRotation(Vector3.up, hit.normal)) as GameObject,0,0,0);
-			balas.Add (myObjeto1);
+			balas.Add (new bala2 ("J.R.","Tolkien",60, Instantiate (target1, new Vector3 (hit.point.x, hit.point.y, hit.point.z), Quaternion.FromToRotation(Vector3.up, hit.normal)) as GameObject,0,0,0));
 			numero2+=1;}
 			for(int k=0;k<numerodepajaros;k++)
 		if(objeto_pickeado==pajaros[k].entity.name)
@@ -104,26 +102,25 @@ public class Picking2 : MonoBehaviour {
 		numerodepajaros=0;
 		
 		for (var j = 0; j<100; j++) {
-		pajaro2 myObjeto = new pajaro2 ("J.R.","Tolkien",100,Instantiate (target2, new Vector3 (0, 0, 0), transform.rotation) as GameObject);
-        pajaros.Add (myObjeto);
+		pajaros.Add (new pajaro2 ("J.R.","Tolkien",100,Instantiate (target2, new Vector3 (0, 0, 0), transform.rotation) as GameObject));
 		numerodepajaros+=1;
 		// Integer Random.Range excludes its maximum, so x and z fall in -33..32 and y in 30..59.
 		// This is a tighter, higher flock than the volley mode.
-		int randsven3 = Random.Range(-33, 33);
+		int randomX = Random.Range(-33, 33);
 		Vector3 vector = pajaros[j].entity.transform.position;
- 		vector.x = randsven3;
+ 		vector.x = randomX;
 		pajaros[j].entity.transform.position = vector;
-   		int randsven = Random.Range(30, 60);
+   		int randomY = Random.Range(30, 60);
 		vector = pajaros[j].entity.transform.position;
- 		vector.y = randsven;
+ 		vector.y = randomY;
 		pajaros[j].entity.transform.position = vector;	
-    	int randsven4 = Random.Range(-33, 33);
+    	int randomZ = Random.Range(-33, 33);
 		vector = pajaros[j].entity.transform.position;
- 		vector.z = randsven4;
+ 		vector.z = randomZ;
 		pajaros[j].entity.transform.position = vector;
-		int randsven5 = Random.Range(0, 360);
+		int randomAngle = Random.Range(0, 360);
 		vector = pajaros[j].entity.transform.localEulerAngles;
-		vector.y = randsven5;
+		vector.y = randomAngle;
 		pajaros[j].entity.transform.localEulerAngles = vector;	
 	    pajaros[j].entity.transform.GetComponent<Rigidbody>().useGravity=false;
 		// The names run from "Pajaro1" to "Pajaro100" and are matched against the hit collider's

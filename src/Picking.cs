@@ -51,9 +51,8 @@ public class Picking : MonoBehaviour {
 					 pajaros[i].entity.collider.isTrigger=true;
 					 pajaros[i].entity.animation["Volar"].speed=0;
 					 pajaros[i].entity.transform.rigidbody.Sleep();
-					 float esto=0.1f;
 					 Vector3 vector = pajaros[i].entity.transform.position;
-					 vector.y = esto;
+					 vector.y = 0.1f;
  					 pajaros[i].entity.transform.position = vector;	
 
 					pajaros[i].entity.transform.Translate (Vector3.forward * 0 * Time.deltaTime);
@@ -101,8 +100,7 @@ public class Picking : MonoBehaviour {
 						if(objeto_pickeado=="terreno"||objeto_pickeado=="Cube"){
 							// A pellet landing on "terreno" or "Cube" leaves a target1 object
 							// turned to match the surface normal.
-							bala myObjeto1 = new bala ("J.R.","Tolkien",60, Instantiate (target1, new Vector3 (hit.point.x, hit.point.y, hit.point.z), Quaternion.FromToRotation(Vector3.up, hit.normal)) as GameObject,0,0,0);
-							balas.Add (myObjeto1);
+							balas.Add (new bala ("J.R.","Tolkien",60, Instantiate (target1, new Vector3 (hit.point.x, hit.point.y, hit.point.z), Quaternion.FromToRotation(Vector3.up, hit.normal)) as GameObject,0,0,0));
 							numero2+=1;}
 		
 					}
@@ -126,26 +124,25 @@ public class Picking : MonoBehaviour {
 		numero2=0;
 		numerodepajaros=0;
 	for (var j = 0; j<190; j++) {
-		pajaro myObjeto = new pajaro ("J.R.","Tolkien",100,Instantiate (target2, new Vector3 (0, 0, 0), transform.rotation) as GameObject);
-        pajaros.Add (myObjeto);
+		pajaros.Add (new pajaro ("J.R.","Tolkien",100,Instantiate (target2, new Vector3 (0, 0, 0), transform.rotation) as GameObject));
 		numerodepajaros+=1;
 		// Integer Random.Range excludes its maximum. So x and z fall in -193..192, y in 10..19 and
 		// the heading in 0..359.
-		int randsven3 = Random.Range(-193, 193);
+		int randomX = Random.Range(-193, 193);
 		Vector3 vector = pajaros[j].entity.transform.position;
- 		vector.x = randsven3;
+ 		vector.x = randomX;
 		pajaros[j].entity.transform.position = vector;
-   		int randsven = Random.Range(10, 20);
+   		int randomY = Random.Range(10, 20);
 		vector = pajaros[j].entity.transform.position;
- 		vector.y = randsven;
+ 		vector.y = randomY;
 		pajaros[j].entity.transform.position = vector;	
-    	int randsven4 = Random.Range(-193, 193);
+    	int randomZ = Random.Range(-193, 193);
 		vector = pajaros[j].entity.transform.position;
- 		vector.z = randsven4;
+ 		vector.z = randomZ;
 		pajaros[j].entity.transform.position = vector;
-		int randsven5 = Random.Range(0, 360);
+		int randomAngle = Random.Range(0, 360);
 		vector = pajaros[j].entity.transform.localEulerAngles;
-		vector.y = randsven5;
+		vector.y = randomAngle;
 		pajaros[j].entity.transform.localEulerAngles = vector;	
 			pajaros[j].entity.transform.GetComponent<Rigidbody>().useGravity=false;
 		// The count has already been incremented, so the names run from "Pajaro1" to "Pajaro190".

@@ -18,13 +18,9 @@ public void Update () {
   if(Input.GetKeyUp("w"))
 	   audio.Stop();
 	
-	float cero;
-	
-
-   cero=rot*0.1f;
  Vector3 giro = transform.eulerAngles;
  // The x tilt is always one tenth of rot.
- giro.x =cero;
+ giro.x =rot*0.1f;
  transform.eulerAngles = giro;
 	
  // rot moves 4 units per second toward the current direction. Direction flips once it passes ±0.6,
