@@ -54,7 +54,7 @@ public class Instance_Arbol : UnityEngine.MonoBehaviour
 			angles.y = randomAngle;
 			this.books[index].entity.transform.localEulerAngles = angles;
 			// Gravity starts off so the copies hang at height 10 until FixedUpdate moves them.
-			RuntimeServices.SetProperty(this.books[index].entity.transform.GetComponent("Rigidbody"), "useGravity", false);
+			this.books[index].entity.transform.GetComponent<Rigidbody>().useGravity = false;
 		}
 		return;
 	}
@@ -73,7 +73,7 @@ public class Instance_Arbol : UnityEngine.MonoBehaviour
 				if (!(this.transform.position.y <= 3))
 				{
 					this.books[index].entity.transform.Translate(Vector3.forward * 6 * UnityEngine.Time.deltaTime);
-					RuntimeServices.SetProperty(this.books[index].entity.transform.GetComponent("Rigidbody"), "useGravity", true);
+					this.books[index].entity.transform.GetComponent<Rigidbody>().useGravity = true;
 					this.books[index].entity.transform.Rotate(Vector3.right * 55 * UnityEngine.Time.deltaTime);
 				}
 				else

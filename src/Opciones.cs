@@ -94,8 +94,8 @@ public class Opciones : UnityEngine.MonoBehaviour
 		{
 			// GameObject.Find needs both logo objects in the scene, or GetComponent is called on
 			// null.
-			Boo.Lang.Runtime.RuntimeServices.SetProperty(UnityEngine.GameObject.Find("LOGOTUENTI").GetComponent(typeof(UnityEngine.GUITexture)), "enabled", true);
-			Boo.Lang.Runtime.RuntimeServices.SetProperty(UnityEngine.GameObject.Find("LOGOFACEBOOK").GetComponent(typeof(UnityEngine.GUITexture)), "enabled", true);
+			UnityEngine.GameObject.Find("LOGOTUENTI").GetComponent<UnityEngine.GUITexture>().enabled = true;
+			UnityEngine.GameObject.Find("LOGOFACEBOOK").GetComponent<UnityEngine.GUITexture>().enabled = true;
 			Opciones.contarstats = 1;
 			UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 125), (float)(UnityEngine.Screen.height / 2 - 200 + 80), (float)400, (float)400), this.hscore);
 			// Shots used are taken as 200 minus the shells left, so the start value must stay 200.

@@ -27,8 +27,8 @@ public class author2
 		this.name = a;
 		this.real_name = b;
 		this.age = c;
-		// The argument is coerced because Object.Instantiate returns a plain object.
-		this.entitylow = (GameObject)RuntimeServices.Coerce(myEntityLow, typeof(GameObject));
+		// The argument is cast because Object.Instantiate returns a plain object.
+		this.entitylow = (GameObject)myEntityLow;
 		this.posX = posXX;
 		this.posY = posYY;
 		this.posZ = posZZ;

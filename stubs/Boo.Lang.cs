@@ -13,19 +13,6 @@ namespace Boo.Lang.Runtime
 {
 	public static class RuntimeServices
 	{
-		/// <summary>Sets the property, or else the field, of that name on target.</summary>
-		public static void SetProperty(object target, string name, object value)
-		{
-			var property = target.GetType().GetProperty(name);
-			if (property != null)
-			{
-				property.SetValue(target, Coerce(value, property.PropertyType));
-				return;
-			}
-			var field = target.GetType().GetField(name);
-			field.SetValue(target, Coerce(value, field.FieldType));
-		}
-
 		public static object Coerce(object value, Type toType)
 		{
 			return value == null || toType.IsInstanceOfType(value) ? value : Convert.ChangeType(value, toType);
@@ -40,11 +27,6 @@ namespace Boo.Lang.Runtime
 		public static object GetSlice(object target, string name, object[] args)
 		{
 			return ((IList)target)[Convert.ToInt32(args[0])];
-		}
-
-		public static string op_Addition(string lhs, string rhs)
-		{
-			return lhs + rhs;
 		}
 	}
 }

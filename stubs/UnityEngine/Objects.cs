@@ -111,10 +111,6 @@ namespace UnityEngine
 
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 
-		public Component GetComponent(Type type) => gameObject.GetComponent(type);
-
-		public Component GetComponent(string type) => gameObject.components.FirstOrDefault(c => c.GetType().Name == type);
-
 		internal virtual Component Copy() => (Component)MemberwiseClone();
 	}
 
