@@ -14,11 +14,11 @@ public class Animar_Arboles : UnityEngine.MonoBehaviour
 		// and back for the second.
 		if (!(Opciones.tiempo_cesped >= 10))
 		{
-			this.transform.Rotate(1 * UnityEngine.Time.deltaTime, (float)0, (float)0);
+			this.transform.Rotate(1 * UnityEngine.Time.deltaTime, 0, 0);
 		}
 		if (!(Opciones.tiempo_cesped <= 10))
 		{
-			this.transform.Rotate(-1 * UnityEngine.Time.deltaTime, (float)0, (float)0);
+			this.transform.Rotate(-1 * UnityEngine.Time.deltaTime, 0, 0);
 		}
 		return;
 	}

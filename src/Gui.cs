@@ -30,10 +30,10 @@ public class Gui : UnityEngine.MonoBehaviour
 		// The hunt stats are hidden once the results screen, subjuego 2, is showing.
 		if (Opciones.subjuego != 2)
 		{
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)15, (float)43, (float)100, (float)300), this.migui);
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)25, (float)65, (float)400, (float)20), String.Concat("Time Left ", Opciones.timeLeft));
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)25, (float)85, (float)400, (float)20), String.Concat("Bird Hits  ", Opciones.pajaros_muertos));
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)25, (float)105, (float)400, (float)20), String.Concat("Cartridges  ", Opciones.numero_balines));
+			UnityEngine.GUI.Label(new UnityEngine.Rect(15, 43, 100, 300), this.migui);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(25, 65, 400, 20), "Time Left " + Opciones.timeLeft);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(25, 85, 400, 20), "Bird Hits  " + Opciones.pajaros_muertos);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(25, 105, 400, 20), "Cartridges  " + Opciones.numero_balines);
 		}
 		// While the gun is unloaded the reload counter rises 9 per second; at 77 it is about 8.6
 		// seconds to reload.

@@ -14,7 +14,7 @@ public class GuiPunteros : UnityEngine.MonoBehaviour
 	{
 		// The cursor image is drawn at a fixed spot in the top-left corner, not at the mouse
 		// position.
-		UnityEngine.GUI.Label(new UnityEngine.Rect((float)10, (float)10, (float)100, (float)20), this.cursorImage);
+		UnityEngine.GUI.Label(new UnityEngine.Rect(10, 10, 100, 20), this.cursorImage);
 		return;
 	}
 

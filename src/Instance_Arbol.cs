@@ -35,7 +35,7 @@ public class Instance_Arbol : UnityEngine.MonoBehaviour
 		for (index = 0; index < 220; index = index + 1)
 		{
 			// Every entry starts with age 100, so FixedUpdate takes its forward-only branch.
-			tree = new author("J.R.", "Tolkien", 100, (GameObject)UnityEngine.Object.Instantiate(this.lluvia, new Vector3((float)0, (float)0, (float)0), this.transform.rotation), 0, 0, 0);
+			tree = new author("J.R.", "Tolkien", 100, (GameObject)UnityEngine.Object.Instantiate(this.lluvia, new Vector3(0, 0, 0), this.transform.rotation), 0, 0, 0);
 			this.books.Add(tree);
 			Instance_Arbol.numero = Instance_Arbol.numero + 1;
 			randomX = UnityEngine.Random.Range(-33, 33);

@@ -38,7 +38,7 @@ public class Instance_Cesped : UnityEngine.MonoBehaviour
 		for (index = 0; index < 330; index = index + 1)
 		{
 			// GameObject.Find must locate an active object named Cesped, or Instantiate gets null.
-			grass = new author2("J.R.", "Tolkien", 60, UnityEngine.Object.Instantiate(UnityEngine.GameObject.Find("Cesped"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity), 0, 10, -38);
+			grass = new author2("J.R.", "Tolkien", 60, UnityEngine.Object.Instantiate(UnityEngine.GameObject.Find("Cesped"), new Vector3(0, 0, 0), Quaternion.identity), 0, 10, -38);
 			this.books.Add(grass);
 			Instance_Cesped.numero = Instance_Cesped.numero + 1;
 			// Random.Range on ints excludes the top, so X and Z fall in -63 to 62.

@@ -79,7 +79,7 @@ public class Menu : UnityEngine.MonoBehaviour
 				UnityEngine.GameObject.Find("Titulo").audio.Play();
 				this.cont_musica_menu2 = 1;
 			}
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)-3, (float)1000, (float)1000), this.textureToDisplay);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(0, -3, 1000, 1000), this.textureToDisplay);
 		}
 		if (this.submenu == 1)
 		{
@@ -88,30 +88,30 @@ public class Menu : UnityEngine.MonoBehaviour
 				this.audio.Play();
 				this.cont_musica_menu = 1;
 			}
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)-3, (float)1000, (float)1000), this.textureToDisplay2);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(0, -3, 1000, 1000), this.textureToDisplay2);
 			// The offsets sum to width/2 minus 102 and height/2 plus 153.
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 115 + 163 - 43 - 118 + 11), (float)(UnityEngine.Screen.height / 2 - 125 + 4 + 32 - 10 + 100 + 152), (float)230, (float)20), "Click Here to Start"))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 115 + 163 - 43 - 118 + 11, UnityEngine.Screen.height / 2 - 125 + 4 + 32 - 10 + 100 + 152, 230, 20), "Click Here to Start"))
 			{
 				this.submenu = 4;
 			}
 		}
 		if (this.submenu == 2)
 		{
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)-3, (float)1000, (float)1000), this.textureToDisplay3);
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 115 + 170 - 16 + 8 + 166 - 32 + 40 - 10), (float)(UnityEngine.Screen.height / 2 - 10 + 210 - 26 - 18 - 73 + 57 + 20 - 42), (float)130, (float)40), "GO TO HUNT"))
+			UnityEngine.GUI.Label(new UnityEngine.Rect(0, -3, 1000, 1000), this.textureToDisplay3);
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 115 + 170 - 16 + 8 + 166 - 32 + 40 - 10, UnityEngine.Screen.height / 2 - 10 + 210 - 26 - 18 - 73 + 57 + 20 - 42, 130, 40), "GO TO HUNT"))
 			{
 				this.submenu = 4;
 			}
 		}
 		if (this.submenu == 3)
 		{
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)-3, (float)1000, (float)1000), this.textureToDisplay2);
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)200, (float)180, (float)400, (float)400), this.textureToDisplay4);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(0, -3, 1000, 1000), this.textureToDisplay2);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(200, 180, 400, 400), this.textureToDisplay4);
 			// Each carbine button shows before any choice and while the other one is chosen, and
 			// picking one clears the ammo choice.
 			if (this.arma_select == 2 || 0 == this.arma_select)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 115 + 100), (float)(UnityEngine.Screen.height / 2 - 110), (float)230, (float)20), "Air Carbine Norica Dream Rider 5,5 | .22"))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 115 + 100, UnityEngine.Screen.height / 2 - 110, 230, 20), "Air Carbine Norica Dream Rider 5,5 | .22"))
 				{
 					this.arma_select = 1;
 					this.municion_select = 0;
@@ -119,7 +119,7 @@ public class Menu : UnityEngine.MonoBehaviour
 			}
 			if (this.arma_select == 1 || 0 == this.arma_select)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 115 + 100), (float)(UnityEngine.Screen.height / 2 + 40 - 110), (float)230, (float)20), "Air Carbine Norica Dream Rider 4,5 | .177"))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 115 + 100, UnityEngine.Screen.height / 2 + 40 - 110, 230, 20), "Air Carbine Norica Dream Rider 4,5 | .177"))
 				{
 					this.arma_select = 2;
 					this.municion_select = 0;
@@ -128,57 +128,57 @@ public class Menu : UnityEngine.MonoBehaviour
 			// Ammo options 1 and 2 belong to carbine 1, and options 3 and 4 to carbine 2.
 			if (this.arma_select == 1)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 115 + 100), (float)(UnityEngine.Screen.height / 2 + 80 - 110), (float)230, (float)20), "100 Pellets Gamo 5,5 | .22 | 0.930g"))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 115 + 100, UnityEngine.Screen.height / 2 + 80 - 110, 230, 20), "100 Pellets Gamo 5,5 | .22 | 0.930g"))
 				{
 					this.municion_select = 1;
 				}
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 115 + 100), (float)(UnityEngine.Screen.height / 2 + 120 - 110), (float)230, (float)20), "100 Pellets Norica 5,5 | .22 | 0.855g"))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 115 + 100, UnityEngine.Screen.height / 2 + 120 - 110, 230, 20), "100 Pellets Norica 5,5 | .22 | 0.855g"))
 				{
 					this.municion_select = 2;
 				}
 			}
 			if (this.arma_select == 2)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 115 + 100), (float)(UnityEngine.Screen.height / 2 + 80 - 110), (float)230, (float)20), "100 Pellets Jumbo ammo 4,5 | .117 | 0.49g"))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 115 + 100, UnityEngine.Screen.height / 2 + 80 - 110, 230, 20), "100 Pellets Jumbo ammo 4,5 | .117 | 0.49g"))
 				{
 					this.municion_select = 3;
 				}
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 115 + 100), (float)(UnityEngine.Screen.height / 2 + 120 - 110), (float)230, (float)20), "100 Pellets Gamo ammo 4,5 | .117 | 0.53g"))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 115 + 100, UnityEngine.Screen.height / 2 + 120 - 110, 230, 20), "100 Pellets Gamo ammo 4,5 | .117 | 0.53g"))
 				{
 					this.municion_select = 4;
 				}
 			}
 			if (this.arma_select == 1)
 			{
-				UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)180, (float)160, (float)160), this.textureToDisplay5);
+				UnityEngine.GUI.Label(new UnityEngine.Rect(0, 180, 160, 160), this.textureToDisplay5);
 			}
 			if (this.arma_select == 2)
 			{
-				UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)180, (float)160, (float)160), this.textureToDisplay6);
+				UnityEngine.GUI.Label(new UnityEngine.Rect(0, 180, 160, 160), this.textureToDisplay6);
 			}
 			if (this.arma_select == 1)
 			{
 				if (this.municion_select == 1)
 				{
-					UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)380, (float)160, (float)160), this.textureToDisplay7);
+					UnityEngine.GUI.Label(new UnityEngine.Rect(0, 380, 160, 160), this.textureToDisplay7);
 				}
 				if (this.municion_select == 2)
 				{
-					UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)380, (float)160, (float)160), this.textureToDisplay8);
+					UnityEngine.GUI.Label(new UnityEngine.Rect(0, 380, 160, 160), this.textureToDisplay8);
 				}
 			}
 			if (this.arma_select == 2)
 			{
 				if (this.municion_select == 3)
 				{
-					UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)380, (float)160, (float)160), this.textureToDisplay9);
+					UnityEngine.GUI.Label(new UnityEngine.Rect(0, 380, 160, 160), this.textureToDisplay9);
 				}
 				if (this.municion_select == 4)
 				{
-					UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)380, (float)160, (float)160), this.textureToDisplay10);
+					UnityEngine.GUI.Label(new UnityEngine.Rect(0, 380, 160, 160), this.textureToDisplay10);
 				}
 			}
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 115 + 100), (float)(UnityEngine.Screen.height / 2 + 150 - 110), (float)230, (float)20), "Go to Hunt"))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 115 + 100, UnityEngine.Screen.height / 2 + 150 - 110, 230, 20), "Go to Hunt"))
 			{
 				this.submenu = 4;
 			}
@@ -186,7 +186,7 @@ public class Menu : UnityEngine.MonoBehaviour
 		// The loading screen counts OnGUI calls, not time, and loads the hunt after 290.
 		if (this.submenu == 4)
 		{
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)-3, (float)1000, (float)1000), this.textureToDisplay4);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(0, -3, 1000, 1000), this.textureToDisplay4);
 			UnityEngine.GUI.color = UnityEngine.Color.black;
 			// Capping at 400 keeps the count from overflowing while the level loads.
 			if (this.cont < 400)

@@ -97,10 +97,10 @@ public class Opciones : UnityEngine.MonoBehaviour
 			UnityEngine.GameObject.Find("LOGOTUENTI").GetComponent<UnityEngine.GUITexture>().enabled = true;
 			UnityEngine.GameObject.Find("LOGOFACEBOOK").GetComponent<UnityEngine.GUITexture>().enabled = true;
 			Opciones.contarstats = 1;
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 125), (float)(UnityEngine.Screen.height / 2 - 200 + 80), (float)400, (float)400), this.hscore);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 125, UnityEngine.Screen.height / 2 - 200 + 80, 400, 400), this.hscore);
 			// Shots used are taken as 200 minus the shells left, so the start value must stay 200.
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 125), (float)(UnityEngine.Screen.height / 2 - 200 + 80), (float)400, (float)500), String.Concat(String.Concat(String.Concat(String.Concat(String.Concat("Congratulations, you've hit ", Opciones.pajaros_muertos), "  birds. \n And you used to do "), 200 - Opciones.numero_balines), " cartridges. \n TRY AGAIN or JOIN in the Bird Hunt Page \n Thanks for play Bird Hunt 2011 GalnoVio")));
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 115 + 100 - 80 - 16), (float)(UnityEngine.Screen.height / 2 + 150 - 110 - 10 + 80 - 150 + 92), (float)230, (float)50), "RESTART"))
+			UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 125, UnityEngine.Screen.height / 2 - 200 + 80, 400, 500), "Congratulations, you've hit " + Opciones.pajaros_muertos + "  birds. \n And you used to do " + (200 - Opciones.numero_balines) + " cartridges. \n TRY AGAIN or JOIN in the Bird Hunt Page \n Thanks for play Bird Hunt 2011 GalnoVio");
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 115 + 100 - 80 - 16, UnityEngine.Screen.height / 2 + 150 - 110 - 10 + 80 - 150 + 92, 230, 50), "RESTART"))
 			{
 				Picking.tiros_ahora = 0;
 				UnityEngine.Screen.lockCursor = false;
@@ -115,17 +115,17 @@ public class Opciones : UnityEngine.MonoBehaviour
 				KongregateAPI.statValue = 0;
 				UnityEngine.Application.LoadLevel("Menu");
 			}
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 115 + 100 - 80 - 16 + 111 - 50 - 74), (float)(UnityEngine.Screen.height / 2 + 150 - 110 - 10 + 80 - 30 - 109 + 160 - 20 + 3), (float)100, (float)20), "Facebook"))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 115 + 100 - 80 - 16 + 111 - 50 - 74, UnityEngine.Screen.height / 2 + 150 - 110 - 10 + 80 - 30 - 109 + 160 - 20 + 3, 100, 20), "Facebook"))
 			{
 				UnityEngine.Application.OpenURL("http://social-page.example/birdhunt");
 			}
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 115 + 100 - 80 - 16 + 111 - 50 + 50 + 31), (float)(UnityEngine.Screen.height / 2 + 150 - 110 - 10 + 80 - 30 - 109 + 160 - 20 + 3), (float)100, (float)20), "Tuenti"))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 115 + 100 - 80 - 16 + 111 - 50 + 50 + 31, UnityEngine.Screen.height / 2 + 150 - 110 - 10 + 80 - 30 - 109 + 160 - 20 + 3, 100, 20), "Tuenti"))
 			{
 				UnityEngine.Application.OpenURL("http://social-page2.example/birdhunt");
 			}
 		}
 		// The player name is drawn on every screen at a fixed position.
-		UnityEngine.GUI.Label(new UnityEngine.Rect((float)750, (float)440, (float)400, (float)500), KongregateAPI.username);
+		UnityEngine.GUI.Label(new UnityEngine.Rect(750, 440, 400, 500), KongregateAPI.username);
 		return;
 	}
 
