@@ -5,7 +5,6 @@ public class Animar_Arboles : UnityEngine.MonoBehaviour
 {
 	public Animar_Arboles()
 	{
-		return;
 	}
 
 	public virtual void Update()
@@ -20,11 +19,9 @@ public class Animar_Arboles : UnityEngine.MonoBehaviour
 		{
 			this.transform.Rotate(-1 * UnityEngine.Time.deltaTime, 0, 0);
 		}
-		return;
 	}
 
 	public virtual void Main()
 	{
-		return;
 	}
 }

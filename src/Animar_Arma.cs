@@ -5,12 +5,10 @@ public class Animar_Arma : UnityEngine.MonoBehaviour
 {
 	public Animar_Arma()
 	{
-		return;
 	}
 
 	public virtual void Create()
 	{
-		return;
 	}
 
 	public virtual void Update()
@@ -34,11 +32,9 @@ public class Animar_Arma : UnityEngine.MonoBehaviour
 			this.animation.Play("Andar");
 			this.animation["Andar"].speed = 0.6f;
 		}
-		return;
 	}
 
 	public virtual void Main()
 	{
-		return;
 	}
 }

@@ -5,7 +5,6 @@ public class Apuntar_Arma : UnityEngine.MonoBehaviour
 {
 	public Apuntar_Arma()
 	{
-		return;
 	}
 
 	public virtual void Update()
@@ -31,11 +30,9 @@ public class Apuntar_Arma : UnityEngine.MonoBehaviour
 			position.x = newX;
 			this.transform.localPosition = position;
 		}
-		return;
 	}
 
 	public virtual void Main()
 	{
-		return;
 	}
 }

@@ -5,7 +5,6 @@ public class CameraCool : UnityEngine.MonoBehaviour
 {
 	public CameraCool()
 	{
-		return;
 	}
 
 	public virtual void Start()
@@ -17,11 +16,9 @@ public class CameraCool : UnityEngine.MonoBehaviour
 		// Objects on layer 10 stop being drawn beyond 15 units.
 		distances[10] = 15;
 		this.camera.layerCullDistances = distances;
-		return;
 	}
 
 	public virtual void Main()
 	{
-		return;
 	}
 }

@@ -7,7 +7,6 @@ public class CreateDecal : UnityEngine.MonoBehaviour
 
 	public CreateDecal()
 	{
-		return;
 	}
 
 	public virtual void Update()
@@ -22,12 +21,10 @@ public class CreateDecal : UnityEngine.MonoBehaviour
 		{
 			this.transform.Translate(UnityEngine.Vector3.up * 0.01f);
 		}
-		return;
 	}
 
 	public virtual void Main()
 	{
 		this.contador1 = 0;
-		return;
 	}
 }

@@ -17,12 +17,10 @@ public class Gui : UnityEngine.MonoBehaviour
 
 	public Gui()
 	{
-		return;
 	}
 
 	static Gui()
 	{
-		return;
 	}
 
 	public virtual void OnGUI()
@@ -59,11 +57,9 @@ public class Gui : UnityEngine.MonoBehaviour
 			// A loaded gun keeps the counter at zero so the reload clip never plays.
 			Gui.cargando_arma = 0;
 		}
-		return;
 	}
 
 	public virtual void Main()
 	{
-		return;
 	}
 }

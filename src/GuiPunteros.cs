@@ -7,7 +7,6 @@ public class GuiPunteros : UnityEngine.MonoBehaviour
 
 	public GuiPunteros()
 	{
-		return;
 	}
 
 	public virtual void OnGUI()
@@ -15,11 +14,9 @@ public class GuiPunteros : UnityEngine.MonoBehaviour
 		// The cursor image is drawn at a fixed spot in the top-left corner, not at the mouse
 		// position.
 		UnityEngine.GUI.Label(new UnityEngine.Rect(10, 10, 100, 20), this.cursorImage);
-		return;
 	}
 
 	public virtual void Main()
 	{
-		return;
 	}
 }

@@ -18,7 +18,6 @@ public class Instance_Arbol : UnityEngine.MonoBehaviour
 	public Instance_Arbol()
 	{
 		this.books = new List<author>();
-		return;
 	}
 
 	public virtual void Start()
@@ -56,7 +55,6 @@ public class Instance_Arbol : UnityEngine.MonoBehaviour
 			// Gravity starts off so the copies hang at height 10 until FixedUpdate moves them.
 			this.books[index].entity.transform.GetComponent<Rigidbody>().useGravity = false;
 		}
-		return;
 	}
 
 	public virtual void FixedUpdate()
@@ -87,11 +85,9 @@ public class Instance_Arbol : UnityEngine.MonoBehaviour
 				this.books[index].entity.transform.Translate(Vector3.forward * 6 * UnityEngine.Time.deltaTime);
 			}
 		}
-		return;
 	}
 
 	public virtual void Main()
 	{
-		return;
 	}
 }

@@ -22,7 +22,6 @@ public class Instance_Cesped : UnityEngine.MonoBehaviour
 	public Instance_Cesped()
 	{
 		this.books = new List<author2>();
-		return;
 	}
 
 	public virtual void Start()
@@ -62,12 +61,10 @@ public class Instance_Cesped : UnityEngine.MonoBehaviour
 			angles.x = 0;
 			this.books[index].entitylow.transform.localEulerAngles = angles;
 		}
-		return;
 	}
 
 	public virtual void Main()
 	{
 		Instance_Cesped.numero = 0;
-		return;
 	}
 }

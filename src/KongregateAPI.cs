@@ -25,7 +25,6 @@ public class KongregateAPI : UnityEngine.MonoBehaviour
 	{
 		this.debugmode = true;
 		this.gameAuthToken = String.Empty;
-		return;
 	}
 
 	/// <summary>
@@ -42,7 +41,6 @@ public class KongregateAPI : UnityEngine.MonoBehaviour
 		this.userId = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityScript.Lang.UnityBuiltins), "parseInt", new object[] { Boo.Lang.Runtime.RuntimeServices.GetSlice(parts, String.Empty, new object[] { 0 }) }, typeof(UnityEngine.MonoBehaviour)));
 		KongregateAPI.username = ((string)Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.GetSlice(parts, String.Empty, new object[] { 1 }), typeof(string)));
 		this.gameAuthToken = ((string)Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.GetSlice(parts, String.Empty, new object[] { 2 }), typeof(string)));
-		return;
 	}
 
 	public virtual void Awake()
@@ -69,7 +67,6 @@ public class KongregateAPI : UnityEngine.MonoBehaviour
 			this.primaryScript = true;
 		}
 		UnityEngine.Object.DontDestroyOnLoad(this);
-		return;
 	}
 
 	public virtual void Start()
@@ -77,11 +74,9 @@ public class KongregateAPI : UnityEngine.MonoBehaviour
 		// The portal init runs only when its support object exists on the page, so outside it
 		// nothing happens.
 		UnityEngine.Application.ExternalEval("if(typeof(kongregateUnitySupport) != 'undefined'){" + " kongregateUnitySupport.initAPI(\'KongregateAPI\', \'OnKongregateAPILoaded\');" + "}");
-		return;
 	}
 
 	public virtual void Main()
 	{
-		return;
 	}
 }

@@ -49,7 +49,6 @@ public class Menu : UnityEngine.MonoBehaviour
 	public Menu()
 	{
 		this.cont = 1;
-		return;
 	}
 
 	public virtual void Update()
@@ -65,7 +64,6 @@ public class Menu : UnityEngine.MonoBehaviour
 		{
 			this.submenu = 1;
 		}
-		return;
 	}
 
 	public virtual void OnGUI()
@@ -198,11 +196,9 @@ public class Menu : UnityEngine.MonoBehaviour
 				UnityEngine.Application.LoadLevel("escenaFPS");
 			}
 		}
-		return;
 	}
 
 	public virtual void Main()
 	{
-		return;
 	}
 }

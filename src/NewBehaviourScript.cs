@@ -7,16 +7,13 @@ public class NewBehaviourScript : UnityEngine.MonoBehaviour
 {
 	public NewBehaviourScript()
 	{
-		return;
 	}
 
 	public virtual void Update()
 	{
-		return;
 	}
 
 	public virtual void Main()
 	{
-		return;
 	}
 }

@@ -5,7 +5,6 @@ public class OcultarMouse : UnityEngine.MonoBehaviour
 {
 	public OcultarMouse()
 	{
-		return;
 	}
 
 	public virtual void Update()
@@ -27,11 +26,9 @@ public class OcultarMouse : UnityEngine.MonoBehaviour
 				UnityEngine.Screen.lockCursor = false;
 			}
 		}
-		return;
 	}
 
 	public virtual void Main()
 	{
-		return;
 	}
 }

@@ -29,14 +29,12 @@ public class Opciones : UnityEngine.MonoBehaviour
 
 	public Opciones()
 	{
-		return;
 	}
 
 	public virtual void Start()
 	{
 		// The hunt lasts 60 seconds from when this starts.
 		Opciones.endTime = UnityEngine.Time.time + 60;
-		return;
 	}
 
 	public virtual void Update()
@@ -85,7 +83,6 @@ public class Opciones : UnityEngine.MonoBehaviour
 		{
 			Opciones.subjuego = 2;
 		}
-		return;
 	}
 
 	public virtual void OnGUI()
@@ -126,12 +123,10 @@ public class Opciones : UnityEngine.MonoBehaviour
 		}
 		// The player name is drawn on every screen at a fixed position.
 		UnityEngine.GUI.Label(new UnityEngine.Rect(750, 440, 400, 500), KongregateAPI.username);
-		return;
 	}
 
 	public virtual void Main()
 	{
 		Opciones.timeLeft = 60;
-		return;
 	}
 }

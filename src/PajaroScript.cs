@@ -9,23 +9,19 @@ public class PajaroScript : UnityEngine.MonoBehaviour
 
 	public PajaroScript()
 	{
-		return;
 	}
 
 	public virtual void Create()
 	{
-		return;
 	}
 
 	public virtual void FixedUpdate()
 	{
 		// Resetting it each physics step keeps the flying clip at six times normal speed.
 		this.animation["Volar"].speed = 6;
-		return;
 	}
 
 	public virtual void Main()
 	{
-		return;
 	}
 }

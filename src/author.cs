@@ -30,6 +30,5 @@ public class author
 		this.posY = posYY;
 		this.posZ = posZZ;
 		this.borrar = 0;
-		return;
 	}
 }

@@ -33,6 +33,5 @@ public class author2
 		this.posY = posYY;
 		this.posZ = posZZ;
 		this.borrar = 0;
-		return;
 	}
 }

@@ -29,6 +29,5 @@ public class bala
 		this.posY = posYY;
 		this.posZ = posZZ;
 		this.borrar = 0;
-		return;
 	}
 }

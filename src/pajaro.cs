@@ -23,6 +23,5 @@ public class pajaro
 		this.entity = myEntity;
 		this.borrar = 0;
 		this.contador = 0;
-		return;
 	}
 }
