@@ -1,7 +1,6 @@
 using System;
 using Boo.Lang;
 using UnityEngine;
-using Boo.Lang.Runtime;
 [Serializable]
 public class Instance_Arbol : UnityEngine.MonoBehaviour
 {

@@ -73,7 +73,7 @@ public class KongregateAPI : UnityEngine.MonoBehaviour
 	{
 		// The portal init runs only when its support object exists on the page, so outside it
 		// nothing happens.
-		UnityEngine.Application.ExternalEval("if(typeof(kongregateUnitySupport) != 'undefined'){" + " kongregateUnitySupport.initAPI(\'KongregateAPI\', \'OnKongregateAPILoaded\');" + "}");
+		UnityEngine.Application.ExternalEval("if(typeof(kongregateUnitySupport) != 'undefined'){ kongregateUnitySupport.initAPI('KongregateAPI', 'OnKongregateAPILoaded');}");
 	}
 
 	public virtual void Main()
